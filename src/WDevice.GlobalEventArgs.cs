@@ -76,18 +76,16 @@ namespace SeldeVo
         public bool IsInRange(int ad, int size)
         {
             // The end bound is exclusive: with base 0x1000 and size 0x100, ad 0x10F0 with size
-            // 0x10 fits, but size 0x11 does not. The sum is int and may overflow for addresses
-            // near int.MaxValue.
-            if ((ad < _baseAd) || (ad + size > _baseAd + _size))
+            // 0x10 fits, but size 0x11 does not.
+            if ((ad < _baseAd) || ((long)ad + size > (long)_baseAd + _size))
                 return false;
             else
                 return true;
         }
         public bool IsInRange(int ad)
         {
-            // A zero size checks only the start address, so ad equal to base plus size still
-            // counts as in range.
-            return this.IsInRange(ad, 0);
+            // A single address is one byte.
+            return this.IsInRange(ad, 1);
         }
 
         //--------------------------------------------------------------------------------------

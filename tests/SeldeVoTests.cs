@@ -14,6 +14,15 @@ namespace SeldeVo.Tests
             Assert.True(mem.IsInRange(0x10F0, 0x10));
             Assert.False(mem.IsInRange(0x10F0, 0x11));
             Assert.False(mem.IsInRange(0x0FFF, 1));
+
+            // A single address is one byte.
+            Assert.True(mem.IsInRange(0x10FF));
+            Assert.False(mem.IsInRange(0x1100));
+
+            // The end sums do not wrap near int.MaxValue.
+            DeviceMemory high = new DeviceMemory(0x7FFFFF00, 0x100, WDevice.MemType.Ram, 0, false);
+            Assert.False(mem.IsInRange(int.MaxValue, 0x10));
+            Assert.True(high.IsInRange(0x7FFFFF00, 0x10));
         }
 
         [Fact]

@@ -1,5 +1,3 @@
-using Norberio.DevComm;
-
 namespace SeldeVo
 {
     /// <summary>
